@@ -1,0 +1,62 @@
+using UnityEngine;
+
+public class Teki_Script : MonoBehaviour {
+	float spe = 40;
+	void Start () {
+
+	}
+
+	void Update () {
+	
+		// Looked up by name every frame; a missing object throws a NullReferenceException here.
+		GameObject T1 = GameObject.Find("Ziki");
+		GameObject Z = GameObject.Find("Meirin");
+		GameObject tekigo = GameObject.Find("Tekigorosi");
+
+		float han_yz,han_xz,han_yy ;
+		han_yz = tekigo.transform.position.z - this.transform.position.z ;
+		han_xz = tekigo.transform.position.x - this.transform.position.x ;
+		han_yy = tekigo.transform.position.y - this.transform.position.y ;
+
+		// Absolute per-axis gaps to the trigger plate, compared as a box test rather than a
+		// distance.
+		if(han_yz < 0){han_yz = -han_yz;}
+		if(han_xz < 0){han_xz = -han_xz;}
+		if(han_yy < 0){han_yy = -han_yy;}
+
+		if(Vector3.Distance(T1.transform.position,transform.position) <= 50){
+			spe = 400;
+		}
+		else{
+			spe = 40;
+		}
+
+		// This runs after the player-distance check, so it overrides both 400 and 40.
+		if(Z.transform.position.y >= -80){
+			spe = 600;
+		}
+
+		// Inside a box of 5.5 in z and 1 in x and y around the trigger plate, the enemy stops
+		// chasing.
+		if(han_yz <= 5.5 && han_xz <= 1 && han_yy <= 1){
+			rigidbody.velocity = new Vector3(0 , 0 , 0);
+		}
+
+
+
+		else if(T1.transform.position.x > transform.position.x && T1.transform.position.y > transform.position.y){
+			// Chases diagonally on x and y only; an equal coordinate on either axis falls through
+			// to the last branch.
+			rigidbody.velocity = new Vector3( spe * Time.deltaTime , spe * Time.deltaTime , 0 * Time.deltaTime);}
+
+		else if(T1.transform.position.x > transform.position.x && T1.transform.position.y < transform.position.y){
+			rigidbody.velocity = new Vector3( spe * Time.deltaTime , -spe * Time.deltaTime , 0 * Time.deltaTime);}
+
+		else if(T1.transform.position.x < transform.position.x && T1.transform.position.y > transform.position.y){
+			rigidbody.velocity = new Vector3( -spe * Time.deltaTime , spe * Time.deltaTime , 0 * Time.deltaTime);}
+
+		else {rigidbody.velocity = new Vector3(-spe * Time.deltaTime,-spe * Time.deltaTime,0 * Time.deltaTime);}
+		
+	
+	}
+}
