@@ -53,9 +53,9 @@ namespace UnityEngine {
 				}
 			}
 			HashSet<(GameObject, GameObject)> near = new HashSet<(GameObject, GameObject)>();
-			GameObject[] all = objects.FindAll(go => go.active).ToArray();
-			for(int i = 0; i < all.Length; i++){
-				for(int j = i + 1; j < all.Length; j++){
+			List<GameObject> all = objects.FindAll(go => go.active);
+			for(int i = 0; i < all.Count; i++){
+				for(int j = i + 1; j < all.Count; j++){
 					if(Vector3.Distance(all[i].transform.position, all[j].transform.position) <= 1){
 						near.Add((all[i], all[j]));
 					}
@@ -71,7 +71,7 @@ namespace UnityEngine {
 		}
 
 		static void Touch(GameObject go, GameObject other){
-			foreach(MonoBehaviour script in go.scripts.ToArray()){
+			foreach(MonoBehaviour script in go.scripts){
 				if(objects.Contains(go)){
 					Send(script, "OnCollisionEnter", new Collision { gameObject = other });
 				}
