@@ -46,16 +46,16 @@ public class Teki_Script : MonoBehaviour {
 
 		else if(T1.transform.position.x > transform.position.x && T1.transform.position.y > transform.position.y){
 			// Chases diagonally on x and y only; an equal coordinate on either axis falls through
-			// to the last branch.
-			rigidbody.velocity = new Vector3( spe * Time.deltaTime , spe * Time.deltaTime , 0 * Time.deltaTime);}
+			// to the last branch. spe / 60 is per second: the speed that it had at 60 frames a second.
+			rigidbody.velocity = new Vector3( spe / 60 , spe / 60 , 0);}
 
 		else if(T1.transform.position.x > transform.position.x && T1.transform.position.y < transform.position.y){
-			rigidbody.velocity = new Vector3( spe * Time.deltaTime , -spe * Time.deltaTime , 0 * Time.deltaTime);}
+			rigidbody.velocity = new Vector3( spe / 60 , -spe / 60 , 0);}
 
 		else if(T1.transform.position.x < transform.position.x && T1.transform.position.y > transform.position.y){
-			rigidbody.velocity = new Vector3( -spe * Time.deltaTime , spe * Time.deltaTime , 0 * Time.deltaTime);}
+			rigidbody.velocity = new Vector3( -spe / 60 , spe / 60 , 0);}
 
-		else {rigidbody.velocity = new Vector3(-spe * Time.deltaTime,-spe * Time.deltaTime,0 * Time.deltaTime);}
+		else {rigidbody.velocity = new Vector3(-spe / 60,-spe / 60,0);}
 		
 	
 	}

@@ -75,8 +75,9 @@ public class Ziki_Script : MonoBehaviour {
 		               || Vector3.Distance(Plane_L_3.transform.position,transform.position) <= 3.5f || Vector3.Distance(Plane_R.transform.position,transform.position) <= 3.5f)){
 
 			JUMP_E.SetActiveRecursively(false);
-			// Being thrown back carries z down to -300, which loads GameOver.
-			rigidbody.velocity = new Vector3(0,0,-5000 * Time.deltaTime);
+			// Being thrown back carries z down to -300, which loads GameOver. Velocities here and
+			// in the jump are per second: the speeds that these had at 60 frames a second.
+			rigidbody.velocity = new Vector3(0,0,-5000 / 60f);
 			dd++;
 		
 		}
@@ -86,14 +87,14 @@ public class Ziki_Script : MonoBehaviour {
 			// The jump begins only near the z 0 plane and not while returning; jump 2 carries it
 			// on frames after the key press.
 			if(transform.position.z >= -3  && jump != 1){
-				rigidbody.velocity = new Vector3(0 * Time.deltaTime, 0 * Time.deltaTime, -200 * Time.deltaTime);
+				rigidbody.velocity = new Vector3(0, 0, -200 / 60f);
 				this.jump = 2;
 				JUMP_E.SetActiveRecursively(true);
 				
 			}
 			
 			else if(this.transform.position.z >= -4 && this.transform.position.z < 0){
-				rigidbody.velocity = new Vector3(0 * Time.deltaTime, 0 * Time.deltaTime, 200 * Time.deltaTime);
+				rigidbody.velocity = new Vector3(0, 0, 200 / 60f);
 				jump = 1;
 			}
 			

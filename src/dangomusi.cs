@@ -65,17 +65,18 @@ public class dangomusi : MonoBehaviour {
 			dir=2;
 		}
 
+		// Velocities are per second: the speed that it had at 60 frames a second.
 		if(dir==1){
-			rigidbody.velocity = new Vector3( 0,50 * Time.deltaTime,0);
+			rigidbody.velocity = new Vector3( 0,50 / 60f,0);
 		}
 		else if(dir==2){
-			rigidbody.velocity = new Vector3(-50 * Time.deltaTime,0 * Time.deltaTime,0 * Time.deltaTime);
+			rigidbody.velocity = new Vector3(-50 / 60f,0,0);
 		}
 		else if(dir==3){
-			rigidbody.velocity = new Vector3( 50 * Time.deltaTime,0 * Time.deltaTime,0 * Time.deltaTime);
+			rigidbody.velocity = new Vector3( 50 / 60f,0,0);
 		}
 		else if(dir==4){
-			rigidbody.velocity = new Vector3( 0,-50 * Time.deltaTime,0);
+			rigidbody.velocity = new Vector3( 0,-50 / 60f,0);
 		}
 	}
 

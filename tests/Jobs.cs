@@ -74,6 +74,9 @@ public class Jobs {
 		Game.Play(10);
 		Assert.Equal(-100.5f, At("Teki_4").x);
 		Assert.Equal(0.5f, At("Teki_4").y);
+		Maze(30);
+		Game.Play(30);
+		Assert.Equal(-70 - 40 / 60f, At("Teki_4").x, 3);
 	}
 
 	[Fact]
@@ -85,6 +88,11 @@ public class Jobs {
 		Game.Play(10, "up");
 		Game.Play(400);
 		Assert.True(At("Meirin").z <= -500);
+		Maze(30);
+		Put("Ziki", -160, 60, 0);
+		Put("Meirin", -160, -60, 0);
+		Game.Play(30);
+		Assert.Equal(-60 + 200 / 60f, At("Meirin").y, 3);
 	}
 
 	[Fact]
@@ -115,6 +123,9 @@ public class Jobs {
 		Vector3 v = HoldBug(3);
 		Assert.True(v.x > 0);
 		Assert.Equal(0, v.y);
+		Maze(30);
+		Game.Play(30);
+		Assert.Equal(-60 + 50 / 60f, At("dangomusi").y, 3);
 	}
 
 	[Fact]

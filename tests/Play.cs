@@ -6,7 +6,9 @@ using Xunit;
 
 /// <summary>Builds the scenes and plays them through the example, as the start command does.</summary>
 static class Play {
-	public static void Maze(){
+	/// <summary>The maze, at 60 frames a second unless another rate is asked for.</summary>
+	public static void Maze(int framesASecond = 60){
+		Engine.frameTime = 1f / framesASecond;
 		Game.Load("waku&ziki_kannsei");
 	}
 

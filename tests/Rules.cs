@@ -32,13 +32,13 @@ public class Rules {
 		Maze();
 		Put("Meirin", -160, -80.1f, 0);
 		Game.Play(1);
-		Assert.Equal(-40 * Time.deltaTime, Find("Teki_2").rigidbody.velocity.x);
+		Assert.Equal(-40 / 60f, Find("Teki_2").rigidbody.velocity.x);
 		Put("Ziki", -40, -10, 0);
 		Game.Play(1);
-		Assert.Equal(400 * Time.deltaTime, Find("Teki_2").rigidbody.velocity.y);
+		Assert.Equal(400 / 60f, Find("Teki_2").rigidbody.velocity.y);
 		Put("Meirin", -160, -80, 0);
 		Game.Play(1);
-		Assert.Equal(600 * Time.deltaTime, Find("Teki_2").rigidbody.velocity.y);
+		Assert.Equal(600 / 60f, Find("Teki_2").rigidbody.velocity.y);
 	}
 
 	[Fact]
@@ -66,7 +66,7 @@ public class Rules {
 	public void Pill_bug_held_still_turns_right_down_right_left_down_right(){
 		Maze();
 		Game.Play(10);
-		float s = 50 * Time.deltaTime;
+		float s = 50 / 60f;
 		Assert.Equal(new Vector3(s, 0, 0), HoldBug(3));
 		Assert.Equal(new Vector3(0, -s, 0), HoldBug(1));
 		Assert.Equal(new Vector3(s, 0, 0), HoldBug(1));

@@ -13,6 +13,8 @@ namespace UnityEngine {
 		public static HashSet<string> keys = new HashSet<string>(), keysBefore = new HashSet<string>();
 		/// <summary>The level that a script asked for, or null.</summary>
 		public static string levelAsked;
+		/// <summary>The seconds a frame takes: 1/60 unless a test sets another, as a slower or faster machine would.</summary>
+		public static float frameTime = 1f / 60;
 		static HashSet<(GameObject, GameObject)> touching = new HashSet<(GameObject, GameObject)>();
 
 		/// <summary>Empties the scene before another is built.</summary>

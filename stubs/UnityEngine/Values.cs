@@ -69,6 +69,6 @@ namespace UnityEngine {
 	}
 
 	public static class Time {
-		public static float deltaTime { get { return 1f / 60; } }
+		public static float deltaTime { get { return Engine.frameTime; } }
 	}
 }
