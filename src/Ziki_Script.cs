@@ -26,7 +26,7 @@ public class Ziki_Script : MonoBehaviour {
 		GameObject Plane_L_3 = GameObject.Find("Plane_L_3");
 
 		GameObject Meirin = GameObject.Find("Meirin");
-		bool Change = Input.GetKeyDown("space");
+		bool JumpKey = Input.GetKeyDown("space");
 
 		// Looked up as a child of this object, so it is found even when inactive.
 		GameObject JUMP_E = transform.Find("Jump_E").gameObject;
@@ -82,7 +82,7 @@ public class Ziki_Script : MonoBehaviour {
 		
 		}
 
-		else if(Change || jump != 0){
+		else if(JumpKey || jump != 0){
 			
 			// The jump begins only near the z 0 plane and not while returning; jump 2 carries it
 			// on frames after the key press.
