@@ -99,7 +99,7 @@ public class Ziki_Script : MonoBehaviour {
 			}
 			
 			else{
-				rigidbody.velocity = new Vector3(0 * Time.deltaTime, 0 * Time.deltaTime, 0 * Time.deltaTime);
+				rigidbody.velocity = new Vector3(0, 0, 0);
 				jump = 0;
 			}
 				
@@ -147,7 +147,7 @@ public class Ziki_Script : MonoBehaviour {
 		}
 
 		if(transform.position.x <= -156){
-				if(transform.transform.position.y <= -91 && ido == 0){
+				if(transform.position.y <= -91 && ido == 0){
 					// With the door still shut, the bottom-left area pushes the player straight
 					// back up.
 					rigidbody.velocity = new Vector3(0,1000,0);
