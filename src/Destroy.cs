@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The class name differs from the file name Plate_Delete; Unity needs them to match to attach it
-/// as a component.
+/// The script of the object Plate_Delete.
 /// </summary>
 public class Destroy : MonoBehaviour {
 	void Start () {
